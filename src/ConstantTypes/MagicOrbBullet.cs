@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace Core.ConstantTypes
+{
+    /// <summary>
+    /// Magic orb bullet, which uses only the base Projectile settings.
+    /// </summary>
+    public class MagicOrbBullet : Projectile
+    {
+    }
+}
