@@ -1,0 +1,13 @@
+namespace Core
+{
+    /// <summary>
+    /// The four facing directions.
+    /// </summary>
+    public enum Direction
+    {
+        Right,
+        Up,
+        Left,
+        Down,
+    }
+}
