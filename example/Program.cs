@@ -1,4 +1,7 @@
 using System;
+using System.Collections;
+using Thread = System.Threading.Thread;
+using Core;
 using Core.Collision;
 using Core.Utility;
 using UnityEngine;
@@ -19,6 +22,8 @@ namespace Example
             Application.platform = RuntimePlatform.LinuxPlayer;
 
             Collisions();
+            Time();
+            Platforms();
         }
 
         private static void Collisions()
@@ -56,6 +61,62 @@ namespace Example
 
             Console.WriteLine( "Wall selected in the editor:" );
             Scene.Send( wall, "OnDrawGizmosSelected" );
+        }
+
+        private static void Time()
+        {
+            Console.WriteLine( "== Timers, coroutines and update order" );
+
+            Console.WriteLine( "DoActionForTime for 0.1 s:" );
+            Step( Coroutines.DoActionForTime( 0.1f, percent => Console.WriteLine( "  percent " + percent.ToString( "0.00" ) ) ) );
+            Console.WriteLine( "WaitForTime for 0.1 s took " + Step( Coroutines.WaitForTime( 0.1f ) ) + " frames" );
+
+            Timer timer = new Timer( 0.05f );
+            Console.WriteLine( "Timer of 0.05 s: percent " + timer.Percent.ToString( "0.00" ) + ", done " + timer.Done );
+            Thread.Sleep( 60 );
+            Console.WriteLine( "After 0.06 s: percent " + timer.Percent.ToString( "0.00" ) + ", done " + timer.Done );
+
+            Console.WriteLine( "Update order: Player " + UpdateManager.Order.Player + ", Character " + UpdateManager.Order.Character
+                               + ", Block " + UpdateManager.Order.Block + ", Projectile " + UpdateManager.Order.Projectile
+                               + ", WorldCamera " + UpdateManager.Order.WorldCamera + ", Sparks " + UpdateManager.Order.Sparks );
+        }
+
+        /// <summary>
+        /// Steps a coroutine as the engine does, once a frame, and gives the number of frames.
+        /// </summary>
+        private static int Step( IEnumerator coroutine )
+        {
+            int frames = 0;
+            while( coroutine.MoveNext() )
+            {
+                ++frames;
+                Thread.Sleep( 16 );
+            }
+            return frames;
+        }
+
+        private static void Platforms()
+        {
+            Console.WriteLine( "== Platform and component helpers" );
+
+            Transform sceneRoot = new GameObject( "Scene root" ).transform;
+            Platform platform = Components.CreateComponent<Platform>( "Platform", sceneRoot );
+            PrintPlatform();
+            platform.OverrideSteam( true );
+            Console.WriteLine( "After OverrideSteam(true):" );
+            PrintPlatform();
+
+            Console.WriteLine( platform.name + " under " + platform.transform.parent.name + ", only instance: " + Components.IsOnlyInstance<Platform>() );
+            Components.ShowErrorOnMultipleInstances( platform );
+            Platform copy = Components.Instantiate<Platform>( platform );
+            Console.WriteLine( "Instantiated " + copy.name + ", only instance: " + Components.IsOnlyInstance<Platform>() );
+            Components.ShowErrorOnMultipleInstances( platform );
+        }
+
+        private static void PrintPlatform()
+        {
+            Console.WriteLine( "  Current " + Platform.Current + ", IsSteam " + Platform.IsSteam + ", IsOuya " + Platform.IsOuya + ", HasTouch " + Platform.HasTouch
+                               + ", HasLeaderboards " + Platform.HasLeaderboards + ", BoughtFullgame " + Platform.BoughtFullgame );
         }
 
         private static RectCollider CreateCollider( string name, Vector2 position, CollisionGroups group, CollisionGroups collidesWith )
