@@ -3,6 +3,8 @@ using System.Collections;
 using Thread = System.Threading.Thread;
 using Core;
 using Core.Collision;
+using Core.ConstantTypes;
+using Core.ConstantTypes.Enemies;
 using Core.Utility;
 using UnityEngine;
 
@@ -24,6 +26,7 @@ namespace Example
             Collisions();
             Time();
             Platforms();
+            Settings();
         }
 
         private static void Collisions()
@@ -117,6 +120,50 @@ namespace Example
         {
             Console.WriteLine( "  Current " + Platform.Current + ", IsSteam " + Platform.IsSteam + ", IsOuya " + Platform.IsOuya + ", HasTouch " + Platform.HasTouch
                                + ", HasLeaderboards " + Platform.HasLeaderboards + ", BoughtFullgame " + Platform.BoughtFullgame );
+        }
+
+        private static void Settings()
+        {
+            Console.WriteLine( "== Settings assets" );
+
+            Player player = ScriptableObject.CreateInstance<Player>();
+            Console.WriteLine( "Player: move speed " + player.MoveSpeed + ", push horizontal max " + player.PushHorizontalMax + " squared " + player.PushHorizontalMaxSq
+                               + ", push vertical max " + player.PushVerticalMax + " squared " + player.PushVerticalMaxSq );
+            Volcano volcano = ScriptableObject.CreateInstance<Volcano>();
+            Console.WriteLine( "Volcano: starting health " + volcano.StartingHealth + ", freeze time " + volcano.FreezeTime + ", fire distance squared " + volcano.FireDistanceSquared );
+            Laser laser = ScriptableObject.CreateInstance<Laser>();
+            Console.WriteLine( "Laser: damage " + laser.Damage + ", speed " + laser.Speed + ", shadow offset " + laser.ShadowOffset );
+            World world = ScriptableObject.CreateInstance<World>();
+            Console.WriteLine( "World: room transition " + world.RoomTransitionTime + " s, floor fade out " + world.FloorTransitionTimeFadeOut + " s" );
+            Triggers triggers = ScriptableObject.CreateInstance<Triggers>();
+            Console.WriteLine( "Triggers: AlwaysLocked " + triggers.AlwaysLocked + ", FireBasinAlwaysLocked " + triggers.FireBasinAlwaysLocked );
+            Tile tile = ScriptableObject.CreateInstance<Tile>();
+            Console.WriteLine( "Tile: width " + tile.Width + ", height " + tile.Height );
+            ItansShoppe shoppe = ScriptableObject.CreateInstance<ItansShoppe>();
+            Scene.Set( shoppe, "_paralaxAmounts", new[] { 0.0f, 0.25f, 0.5f } );
+            Console.WriteLine( "ItansShoppe: parallax amounts " + shoppe.GetParalaxAmount( 0 ) + ", " + shoppe.GetParalaxAmount( 1 ) + ", " + shoppe.GetParalaxAmount( 2 ) );
+
+            Console.WriteLine( "== Music lookup" );
+            Compositions compositions = ScriptableObject.CreateInstance<Compositions>();
+            Scene.Set( compositions, "_tracks", new[] { Track( "Overworld" ), Track( "Dungeon" ) } );
+            Console.WriteLine( "GetTrack(\"DUNGEON\") gives " + compositions.GetTrack( "DUNGEON" ).name );
+            Console.WriteLine( "GetTrack(\"Cave\") gives " + ( compositions.GetTrack( "Cave" ) == null ? "null" : "a clip" ) );
+
+            Console.WriteLine( "== Facing offsets" );
+            AnimationOffset offset = new AnimationOffset();
+            Scene.Set( offset, "_right", new Vector2( 0.5f, 0.0f ) );
+            Scene.Set( offset, "_up", new Vector2( 0.0f, -0.5f ) );
+            Scene.Set( offset, "_left", new Vector2( -0.5f, 0.0f ) );
+            Scene.Set( offset, "_down", new Vector2( 0.0f, 0.5f ) );
+            FireSword sword = ScriptableObject.CreateInstance<FireSword>();
+            Scene.Set( sword, "_attackParticleOffsets", offset );
+            foreach( Direction direction in Enum.GetValues( typeof( Direction ) ) )
+                Console.WriteLine( "FireSword attack particle offset " + direction + ": " + sword.AttackParticleOffset.FromDirection( direction ) );
+        }
+
+        private static Compositions.MusicMapEntry Track( string name )
+        {
+            return new Compositions.MusicMapEntry { Name = name, Clip = new AudioClip { name = name + ".ogg" } };
         }
 
         private static RectCollider CreateCollider( string name, Vector2 position, CollisionGroups group, CollisionGroups collidesWith )
