@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using Thread = System.Threading.Thread;
 using Core;
 using Core.Collision;
@@ -71,8 +70,8 @@ namespace Example
             Console.WriteLine( "== Timers, coroutines and update order" );
 
             Console.WriteLine( "DoActionForTime for 0.1 s:" );
-            Step( Coroutines.DoActionForTime( 0.1f, percent => Console.WriteLine( "  percent " + percent.ToString( "0.00" ) ) ) );
-            Console.WriteLine( "WaitForTime for 0.1 s took " + Step( Coroutines.WaitForTime( 0.1f ) ) + " frames" );
+            Scene.Step( Coroutines.DoActionForTime( 0.1f, percent => Console.WriteLine( "  percent " + percent.ToString( "0.00" ) ) ) );
+            Console.WriteLine( "WaitForTime for 0.1 s took " + Scene.Step( Coroutines.WaitForTime( 0.1f ) ) + " frames" );
 
             Timer timer = new Timer( 0.05f );
             Console.WriteLine( "Timer of 0.05 s: percent " + timer.Percent.ToString( "0.00" ) + ", done " + timer.Done );
@@ -82,20 +81,6 @@ namespace Example
             Console.WriteLine( "Update order: Player " + UpdateManager.Order.Player + ", Character " + UpdateManager.Order.Character
                                + ", Block " + UpdateManager.Order.Block + ", Projectile " + UpdateManager.Order.Projectile
                                + ", WorldCamera " + UpdateManager.Order.WorldCamera + ", Sparks " + UpdateManager.Order.Sparks );
-        }
-
-        /// <summary>
-        /// Steps a coroutine as the engine does, once a frame, and gives the number of frames.
-        /// </summary>
-        private static int Step( IEnumerator coroutine )
-        {
-            int frames = 0;
-            while( coroutine.MoveNext() )
-            {
-                ++frames;
-                Thread.Sleep( 16 );
-            }
-            return frames;
         }
 
         private static void Platforms()

@@ -1,11 +1,13 @@
 using System;
+using System.Collections;
 using System.Reflection;
+using Thread = System.Threading.Thread;
 
 namespace Example
 {
     /// <summary>
     /// The part of a scene or asset file that the engine reads: sets serialized fields, and calls
-    /// the messages that the engine sends, such as OnDrawGizmosSelected.
+    /// the messages that the engine sends, such as OnDrawGizmosSelected, and steps coroutines.
     /// </summary>
     public static class Scene
     {
@@ -29,6 +31,20 @@ namespace Example
         public static void Send( object target, string message )
         {
             target.GetType().GetMethod( message, Members ).Invoke( target, null );
+        }
+
+        /// <summary>
+        /// Steps a coroutine as the engine does, once a frame, and gives the number of frames.
+        /// </summary>
+        public static int Step( IEnumerator coroutine )
+        {
+            int frames = 0;
+            while( coroutine.MoveNext() )
+            {
+                ++frames;
+                Thread.Sleep( 16 );
+            }
+            return frames;
         }
     }
 }

@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine's Object: only the members that this project calls.
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 

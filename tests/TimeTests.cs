@@ -1,4 +1,3 @@
-using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
@@ -6,23 +5,13 @@ using System.Threading;
 using Core;
 using Core.ConstantTypes;
 using Core.Utility;
+using Example;
 using Xunit;
 
 namespace Tests
 {
     public class TimeTests
     {
-        private static int Step( IEnumerator coroutine )
-        {
-            int frames = 0;
-            while( coroutine.MoveNext() )
-            {
-                ++frames;
-                Thread.Sleep( 10 );
-            }
-            return frames;
-        }
-
         [Fact]
         public void TimerIsDoneAfterItsTimeAndRestarts()
         {
@@ -46,7 +35,7 @@ namespace Tests
             List<float> percents = new List<float>();
             Stopwatch watch = Stopwatch.StartNew();
 
-            int frames = Step( Coroutines.DoActionForTime( 0.1f, percents.Add ) );
+            int frames = Scene.Step( Coroutines.DoActionForTime( 0.1f, percents.Add ) );
 
             Assert.True( watch.Elapsed.TotalSeconds >= 0.1 );
             Assert.Equal( frames, percents.Count );
@@ -59,7 +48,7 @@ namespace Tests
         {
             Stopwatch watch = Stopwatch.StartNew();
 
-            Assert.True( Step( Coroutines.WaitForTime( 0.05f ) ) >= 2 );
+            Assert.True( Scene.Step( Coroutines.WaitForTime( 0.05f ) ) >= 2 );
             Assert.True( watch.Elapsed.TotalSeconds >= 0.05 );
         }
 
