@@ -366,16 +366,14 @@ namespace Core.Collision
         /// </summary>
         private void ConvertCollisionTags()
         {
-            CollisionGroups group;
-            CollisionTags = (CollisionTags)0;
-            CollidesWithTags = (CollisionTags)0;
+            CollisionTags = 0;
+            CollidesWithTags = 0;
 
             if( _collisionGroupTags != null )
             {
                 foreach( CollisionGroups groupTag in _collisionGroupTags )
                 {
-                    group = groupTag;
-                    CollisionTags |= GetCollisionTag( group );
+                    CollisionTags |= GetCollisionTag( groupTag );
                 }
             }
 
@@ -383,8 +381,7 @@ namespace Core.Collision
             {
                 foreach( CollisionGroups groupTag in _collidesWithGroupTags )
                 {
-                    group = groupTag;
-                    CollidesWithTags |= GetCollisionTag( group );
+                    CollidesWithTags |= GetCollisionTag( groupTag );
                 }
             }
         }
